@@ -1,3 +1,4 @@
+#:include ReaderService.cs
 using System;
 using System.Linq;
 using Bridezo.Google.Reader;
