@@ -27,7 +27,7 @@ namespace Bridezo.Google.App
             }
 
             // Keeps the console window open until Enter is pressed.
-            System.Console.ReadLine();
+            Console.ReadLine();
         }
     }
 }
